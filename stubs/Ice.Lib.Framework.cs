@@ -184,11 +184,11 @@ namespace Ice.Lib.Framework
                 switch (control)
                 {
                     case EpiTextBox text:
-                        Bind(text, "Text", text.EpiBinding);
+                        Bind(text, "Text", text.EpiBinding, "");
                         if (text.EpiKeyField) KeyField(text);
                         break;
                     case EpiCombo combo:
-                        Bind(combo, "Value", combo.EpiBinding);
+                        Bind(combo, "Value", combo.EpiBinding, DBNull.Value);
                         break;
                     case EpiUltraGrid grid when View(grid.EpiBinding) != null:
                         grid.DataMember = "";
@@ -202,12 +202,13 @@ namespace Ice.Lib.Framework
             }
         }
 
-        private void Bind(Control control, string property, string binding)
+        /// <summary>Binds the control to the column of its view; once the view has no rows, it shows empty.</summary>
+        private void Bind(Control control, string property, string binding, object empty)
         {
             EpiDataView view = View(binding);
             if (view == null) return;
             control.DataBindings.Add(property, view.Rows, binding.Split('.')[1], true, DataSourceUpdateMode.OnPropertyChanged);
-            view.Rows.ListChanged += (s, e) => { if (view.Rows.Count == 0) control.Text = ""; };
+            view.Rows.ListChanged += (s, e) => { if (view.Rows.Count == 0) TypeDescriptor.GetProperties(control)[property].SetValue(control, empty); };
         }
 
         /// <summary>With no current row, leaving the key field retrieves the row it names.</summary>

@@ -42,7 +42,7 @@ public class ScreenTests : IDisposable
     private void Seed(params string[] codes)
     {
         File.WriteAllText(store, "<Store>" + string.Concat(codes.Select(c => "<MXPACConfiguration><Company>C1</Company><MXPACCode>" + c
-            + "</MXPACCode><TargetURL>https://" + c + "</TargetURL><SysRowID>" + Guid.NewGuid() + "</SysRowID></MXPACConfiguration>"))
+            + "</MXPACCode><TargetURL>https://" + c + "</TargetURL><X509Code>CERT1</X509Code><SysRowID>" + Guid.NewGuid() + "</SysRowID></MXPACConfiguration>"))
             + "<DigitalCertificateStore><CertificateID>CERT1</CertificateID></DigitalCertificateStore>"
             + "<DigitalCertificateStore><CertificateID>CERT2</CertificateID></DigitalCertificateStore></Store>");
         Open();
@@ -200,8 +200,10 @@ public class ScreenTests : IDisposable
         Seed("P1");
         Retrieve("P1");
         Tool("Clear");
+        Assert.Equal("", form.baseStatus.Text);
         Assert.Equal(0, View.Rows.Count);
         Assert.Equal("", Find<EpiTextBox>("txtPACCode").Text);
+        Assert.Equal("", Find<EpiCombo>("cmbCertificate").Text);
     }
 
     [Fact]
