@@ -1,4 +1,3 @@
-using Erp.UI.App.MXPACConfigurationEntry;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
 using System;
@@ -114,7 +113,7 @@ public class ScreenTests : IDisposable
         Seed("P1");
         Retrieve("P9");
         Assert.Equal("PAC Code P9 was not found.", form.baseStatus.Text);
-        Assert.Equal(0, View.Rows.Count);
+        Assert.Empty(View.Rows);
     }
 
     [Fact]
@@ -139,7 +138,7 @@ public class ScreenTests : IDisposable
         cancel = true;
         Find<EpiButton>("btnPACCode").PerformClick();
         Application.Idle -= pick;
-        Assert.Equal(0, View.Rows.Count);
+        Assert.Empty(View.Rows);
     }
 
     [Fact]
@@ -188,7 +187,7 @@ public class ScreenTests : IDisposable
         Seed("P1");
         Retrieve("P1");
         Tool("Delete");
-        Assert.Equal(0, View.Rows.Count);
+        Assert.Empty(View.Rows);
         Open();
         Retrieve("P1");
         Assert.Equal("PAC Code P1 was not found.", form.baseStatus.Text);
@@ -201,7 +200,7 @@ public class ScreenTests : IDisposable
         Retrieve("P1");
         Tool("Clear");
         Assert.Equal("", form.baseStatus.Text);
-        Assert.Equal(0, View.Rows.Count);
+        Assert.Empty(View.Rows);
         Assert.Equal("", Find<EpiTextBox>("txtPACCode").Text);
         Assert.Equal("", Find<EpiCombo>("cmbCertificate").Text);
     }
