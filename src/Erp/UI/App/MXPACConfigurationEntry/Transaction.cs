@@ -51,9 +51,9 @@ namespace Erp.UI.App.MXPACConfigurationEntry
             adapter.Update();
         }
 
-        protected override void InvokeSearch(SearchOptions o)
+        protected override void InvokeSearch(SearchOptions options)
         {
-            this.SearchResult = adapter.InvokeSearch(o);
+            this.SearchResult = adapter.InvokeSearch(options);
         }
 
         protected override void ShowSearch(SearchOptions options, Action<SearchResults> callback)
@@ -61,9 +61,9 @@ namespace Erp.UI.App.MXPACConfigurationEntry
             adapter.ShowSearch(options, callback);
         }
 
-        protected override void GetByID(string s)
+        protected override void GetByID(string id)
         {
-            adapter.GetByID(s);
+            adapter.GetByID(id);
         }
 
         protected override void Delete(System.Data.DataRow dr)
