@@ -43,7 +43,7 @@ namespace Erp.UI.App.MXPACConfigurationEntry
             // 
             // baseDockManager
             // 
-            this.baseDockManager.DefaultGroupSettings.TabLocation = ((Infragistics.Win.UltraWinDock.Location)(Infragistics.Win.UltraWinDock.Location.Bottom));
+            this.baseDockManager.DefaultGroupSettings.TabLocation = Infragistics.Win.UltraWinDock.Location.Bottom;
             this.baseDockManager.DefaultGroupSettings.TabStyle = Infragistics.Win.UltraWinTabs.TabStyle.Flat;
             this.baseDockManager.DefaultPaneSettings.ShowCaption = Infragistics.Win.DefaultableBoolean.False;
             dockAreaPane1.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
